@@ -591,7 +591,7 @@ namespace dalleno
 				My4way_layout my4wayLayout = new My4way_layout();
 				// The working directory must hold OpenMicSensorSwitch.jpg, or Image.FromFile
 				// throws.
-				my4wayLayout.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + "\\OpenMicSensorSwitch.jpg");
+				my4wayLayout.pictureBox1.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "OpenMicSensorSwitch.jpg"));
 				// keyCodeArray holds (modifier, key code) byte pairs: 0/1 Detected, 2/3 Not
 				// Detected, 4/5 Day, 6/7 Night. Modifiers of 224 or more are shifted to start at
 				// 1, so 224 becomes 1 and 230 becomes 7.
@@ -759,7 +759,7 @@ namespace dalleno
 				{
 					this.TestVerticalFrm = new test_vertical();
 					this.TestVerticalFrm.selfTestFrm1 = this.TestVerticalFrm;
-					this.TestVerticalFrm.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + "\\OpenMicSensorSwitch.jpg");
+					this.TestVerticalFrm.pictureBox1.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "OpenMicSensorSwitch.jpg"));
 					Point desktopLocation = this.DesktopLocation;
 					this.TestVerticalFrm.SetDesktopLocation(desktopLocation.X, desktopLocation.Y);
 					this.TestVerticalFrm.Show();
@@ -768,7 +768,7 @@ namespace dalleno
 				{
 					this.selfTestFrm = new self_test();
 					this.selfTestFrm.selfTestFrm1 = this.selfTestFrm;
-					this.selfTestFrm.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + "\\OpenMicSensorSwitch.jpg");
+					this.selfTestFrm.pictureBox1.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "OpenMicSensorSwitch.jpg"));
 					Point desktopLocation2 = this.DesktopLocation;
 					this.selfTestFrm.SetDesktopLocation(desktopLocation2.X, desktopLocation2.Y);
 					this.selfTestFrm.Show();

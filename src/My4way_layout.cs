@@ -668,6 +668,16 @@ namespace dalleno
 			this.keySelected = 0;
 		}
 
+		private void applyBtn_Click(object sender, EventArgs e)
+		{
+			int[] modifiers = new int[4] { this.currentM1Code, this.currentM2Code, this.currentM3Code, this.currentM4Code };
+			int[] keys = new int[4] { this.currentK1Code, this.currentK2Code, this.currentK3Code, this.currentK4Code };
+			if (Form1.SendKeyCodes(modifiers, keys) != 0)
+			{
+				MessageBox.Show("Unable to apply the code table.." + Environment.NewLine, "Nimbus Microphone Activator Switch", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+		}
+
 		private void key2Btn_Click(object sender, EventArgs e)
 		{
 			if ((this.keySelected & 2) == 0)

@@ -1,14 +1,14 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
+using System.Media;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Unav_test;
-using AxWMPLib;
-using WMPLib;
 using Microsoft.VisualBasic;
 
 namespace dalleno
@@ -339,7 +339,7 @@ namespace dalleno
             {
                 Image image2 = (Image) null;
                 myButton.BackgroundImage = image2;
-                myButton.BackgroundImage = Image.FromFile(Environment.CurrentDirectory + "\\blue.bmp");
+                myButton.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "blue.bmp"));
             }
         }
 
@@ -409,6 +409,51 @@ namespace dalleno
 
         private void self_test_FormClosing(object sender, FormClosingEventArgs e)
         {
+        }
+
+        private void self_test_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void button17_Click(object sender, EventArgs e)
+        {
+            new SoundPlayer(Path.Combine(Environment.CurrentDirectory, "test.wav")).Play();
+        }
+
+        /// <summary>
+        /// Reads the switch's status (command 0x01) into the fields the test restores from.
+        /// Returns 0 on success.
+        /// </summary>
+        public int GetDeviceStatusMessage()
+        {
+            byte[] reply = new byte[64];
+            int result = Module1.hid_command(1, null, reply);
+            if (result == 0)
+            {
+                this.firmwareVersion = reply[2] + "." + reply[3];
+                this.keypadType_index = reply[12];
+                this.led1BrightnessJO_index = reply[14];
+                this.led2BrightnessJO_index = reply[15];
+                this.led3BrightnessJO_index = reply[16];
+                this.led1BrightnessJI_index = reply[17];
+                this.led2BrightnessJI_index = reply[18];
+                this.led3BrightnessJI_index = reply[19];
+                this.buzzerPeriod_index = reply[20];
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Sets the three LED levels of a channel (0 jack-out, 1 jack-in), command 0x03.
+        /// </summary>
+        public sbyte ledBrightness(int channel, int level1, int level2, int level3)
+        {
+            return (sbyte) Module1.hid_command(3, new byte[4] { (byte) channel, (byte) level1, (byte) level2, (byte) level3 }, null);
+        }
+
+        public sbyte setKeyboardTable(int table)
+        {
+            return (sbyte) Module1.hid_command(2, new byte[1] { (byte) table }, null);
         }
 
         private void axWindowsMediaPlayer1_Enter(object sender, EventArgs e)
