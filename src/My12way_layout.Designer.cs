@@ -696,6 +696,7 @@ namespace dalleno
 			Rectangle bounds = myButton.Bounds;
 			Rectangle destRect = new Rectangle(0, 0, image.Width, image.Height);
 			graphics.DrawImage(myPictureBox.Image, destRect, bounds, GraphicsUnit.Pixel);
+			graphics.Dispose();
 			myButton.BackgroundImage = image;
 		}
 
@@ -734,7 +735,7 @@ namespace dalleno
 			}
 			if ((this.keySelected & 1) != 0)
 			{
-				this.key1Btn.Text = "Speed - Down  " + codeText;
+				this.key1Btn.Text = "Volume-Down  " + codeText;
 				this.currentK1Code = this.selectCodeCbox.SelectedIndex;
 				Color aqua = Color.Aqua;
 				this.key1Btn.BackColor = aqua;
@@ -776,14 +777,14 @@ namespace dalleno
 			}
 			if ((this.keySelected & 64) != 0)
 			{
-				this.key7Btn.Text = "Volume-Up  " + codeText;
+				this.key7Btn.Text = "Speed-Up  " + codeText;
 				this.currentK7Code = this.selectCodeCbox.SelectedIndex;
 				Color aqua7 = Color.Aqua;
 				this.key7Btn.BackColor = aqua7;
 			}
 			if ((this.keySelected & 128) != 0)
 			{
-				this.key8Btn.Text = "Volume-Down " + codeText;
+				this.key8Btn.Text = "Speed-Down " + codeText;
 				this.currentK8Code = this.selectCodeCbox.SelectedIndex;
 				Color aqua8 = Color.Aqua;
 				this.key8Btn.BackColor = aqua8;
@@ -804,7 +805,7 @@ namespace dalleno
 			}
 			if ((this.keySelected & 1024) != 0)
 			{
-				this.key11Btn.Text = "Speed-Up    " + codeText;
+				this.key11Btn.Text = "Volume-Up    " + codeText;
 				this.currentK11Code = this.selectCodeCbox.SelectedIndex;
 				Color aqua11 = Color.Aqua;
 				this.key11Btn.BackColor = aqua11;
@@ -881,7 +882,7 @@ namespace dalleno
 
 		private void resetBtn_Click(object sender, EventArgs e)
 		{
-			this.key1Btn.Text = "Speed-Down  " + "0x6D";
+			this.key1Btn.Text = "Volume-Down  " + "0x6D";
 			this.key1Btn.BackColor = this.defaultButtonBackColor;
 			this.key2Btn.Text = "Left " + "0x50";
 			this.key2Btn.BackColor = this.defaultButtonBackColor;
@@ -893,15 +894,15 @@ namespace dalleno
 			this.key5Btn.BackColor = this.defaultButtonBackColor;
 			this.key6Btn.Text = "Enter " + "0x28";
 			this.key6Btn.BackColor = this.defaultButtonBackColor;
-			this.key7Btn.Text = "Volume-Up  " + "0x6F";
+			this.key7Btn.Text = "Speed-Up  " + "0x6F";
 			this.key7Btn.BackColor = this.defaultButtonBackColor;
-			this.key8Btn.Text = "Volume-Down " + "0x6E";
+			this.key8Btn.Text = "Speed-Down " + "0x6E";
 			this.key8Btn.BackColor = this.defaultButtonBackColor;
 			this.key9Btn.Text = "Jack IN    " + "0x6A";
 			this.key9Btn.BackColor = this.defaultButtonBackColor;
 			this.key10Btn.Text = "Jack OUT   " + "0x6B";
 			this.key10Btn.BackColor = this.defaultButtonBackColor;
-			this.key11Btn.Text = "Speed-Up    " + "0x6C";
+			this.key11Btn.Text = "Volume-Up    " + "0x6C";
 			this.key11Btn.BackColor = this.defaultButtonBackColor;
 			this.currentK1Code = 109;
 			this.currentK2Code = 80;

@@ -479,6 +479,7 @@ namespace dalleno
 			Rectangle r1 = myButton.Bounds;
 			Rectangle r2 = new Rectangle(0, 0, myImage.Width, myImage.Height);
 			gpx.DrawImage(myPictureBox.Image, r2, r1, GraphicsUnit.Pixel);
+			gpx.Dispose();
 			myButton.BackgroundImage = myImage;
 		}
 

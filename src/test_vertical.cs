@@ -302,6 +302,8 @@ namespace dalleno
                     this.button16.Text = "16";
                     break;
             }
+            // The worker recolours the labels through Invoke, which needs the form's handle.
+            IntPtr handle = this.Handle;
             // Started last, so the labels and buttons above are set before the LED sequence
             // begins.
             this.backgroundWorker1.RunWorkerAsync();
@@ -329,6 +331,7 @@ namespace dalleno
             Rectangle srcRect = myButton.Bounds;
             Rectangle destRect = new Rectangle(0, 0, image1.Width, image1.Height);
             graphics.DrawImage(myPictureBox.Image, destRect, srcRect, GraphicsUnit.Pixel);
+            graphics.Dispose();
             // colour 0 paints the button with the part of the picture behind it. Any other value
             // paints it from blue.bmp in the current working directory, which marks the key as
             // received.
@@ -337,9 +340,10 @@ namespace dalleno
                 myButton.BackgroundImage = image1;
             else
             {
+                image1.Dispose();
                 Image image2 = (Image) null;
                 myButton.BackgroundImage = image2;
-                myButton.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "blue.bmp"));
+                myButton.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(Path.Combine(Environment.CurrentDirectory, "blue.bmp"))));
             }
         }
 
@@ -514,8 +518,8 @@ namespace dalleno
             this.ledBrightness(1, this.led1BrightnessJI_index, this.led2BrightnessJI_index, this.led3BrightnessJI_index);
             this.ledBrightness(0, this.led1BrightnessJO_index, this.led2BrightnessJO_index, this.led3BrightnessJO_index);
             // Every return path in DoWork sets e.Cancel, so Cancelled is true and this loop exits
-            // at once. A path that returned without it would spin the UI thread forever.
-            while (!e.Cancelled)
+            // at once. If DoWork threw, Cancelled is false and Error holds the exception.
+            while (!e.Cancelled && e.Error == null)
                 ;
 
             this.Close();
@@ -525,8 +529,11 @@ namespace dalleno
             object sender,
             DoWorkEventArgs e)
         {
-            this.ledLbl.BackColor = Color.LightGreen;
-            this.ledColourLbl.BackColor = Color.LightGreen;
+            this.Invoke((MethodInvoker) (() =>
+            {
+                this.ledLbl.BackColor = Color.LightGreen;
+                this.ledColourLbl.BackColor = Color.LightGreen;
+            }));
             sbyte num1;
             // Four cycles of 0.5 s all-off then 0.5 s at level 8 on both channels, about 4 s in
             // total. Only the second channel's result is checked.
@@ -550,8 +557,11 @@ namespace dalleno
             this.ledBrightness(0, 0, 0, 0);
             this.ledBrightness(1, 0, 0, 0);
             test_vertical.AmendCheckBox((object) this, this.ledCheckBox, true, " ");
-            this.ledBrightnessLbl.BackColor = Color.LightGreen;
-            this.ledLevelLbl.BackColor = Color.LightGreen;
+            this.Invoke((MethodInvoker) (() =>
+            {
+                this.ledBrightnessLbl.BackColor = Color.LightGreen;
+                this.ledLevelLbl.BackColor = Color.LightGreen;
+            }));
             // Steps brightness levels 0 to 9 at 0.5 s each, about 5 s, showing the current level
             // in ledLevelLbl.
             for (int index2 = 0; index2 < 10; ++index2)

@@ -30,12 +30,16 @@ namespace dalleno.Tests
 			table.Show();
 			table.key11Btn.PerformClick();
 			Commit((ComboBox)table.Controls["selectCodeCbox"], 0x29);
+			Assert.Equal("Volume-Up    0x29", table.key11Btn.Text);
 			table.modifierBtn11.PerformClick();
 			Commit((ComboBox)table.Controls["selectModifierCbox"], 8);
 			((Button)table.Controls["applyBtn"]).PerformClick();
 			byte[] status = Status();
 			Assert.Equal(new byte[2] { 231, 0x29 }, status.Skip(42).Take(2));
 			Assert.Equal(new byte[2] { 0, 0 }, status.Skip(22).Take(2));
+			((Button)table.Controls["resetBtn"]).PerformClick();
+			Assert.Equal("Volume-Down  0x6D", table.key1Btn.Text);
+			Assert.Equal("Speed-Down 0x6E", table.key8Btn.Text);
 		}
 	}
 }

@@ -23,8 +23,12 @@ namespace dalleno.Tests
 			memory[4] = 3;
 			File.WriteAllBytes(SwitchMemory, memory);
 			this.Click("button11");
+			// Cross-thread checks are on, as under a debugger, until the brightness step is ticked:
+			// Mono shows the key test's box from the worker by disabling the other forms.
+			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
 			this.Click("button2");
 			test_vertical screen = Application.OpenForms.OfType<test_vertical>().Single();
+			((CheckBox)screen.Controls["brightnessCheckBox"]).CheckedChanged += (sender, e) => System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 			Assert.IsType(screenType, screen);
 			CustomMessageBox box = null;
 			WaitFor(() => (box = Application.OpenForms.OfType<CustomMessageBox>().FirstOrDefault()) != null);
