@@ -5,9 +5,6 @@ namespace dalleno
 	using System.Diagnostics;
 	using System.Drawing;
 	using System.IO;
-	using System.Runtime.CompilerServices;
-	using System.Runtime.ExceptionServices;
-	using System.Runtime.InteropServices;
 	using System.Threading;
 	using System.Windows.Forms;
 
@@ -166,10 +163,9 @@ namespace dalleno
 
 		private void DisposeComponents()
 		{
-			Container container = this.components;
-			if (container != null)
+			if (this.components != null)
 			{
-				((IDisposable)container).Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -820,10 +816,9 @@ namespace dalleno
 		{
 		}
 
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The finally block makes sure the base form is disposed even if disposing the
 				// component container throws.

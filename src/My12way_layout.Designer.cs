@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 namespace dalleno
 {
@@ -136,10 +135,9 @@ namespace dalleno
 
 		private void DisposeComponents()
 		{
-			System.ComponentModel.Container container = this.components;
-			if (container != null)
+			if (this.components != null)
 			{
-				((IDisposable)container).Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -1391,7 +1389,6 @@ namespace dalleno
 			this.modSelected ^= 1024;
 		}
 
-		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

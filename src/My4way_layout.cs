@@ -3,9 +3,6 @@ namespace dalleno
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
-	using System.Runtime.ExceptionServices;
-	using System.Runtime.InteropServices;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 
 	public partial class My4way_layout : Form
@@ -103,15 +100,15 @@ namespace dalleno
 		{
 			// The flag is set only once InitializeComponent returns. If it throws, the finally
 			// block disposes the half-built form before the exception propagates.
-			bool fail = false;
+			bool initialized = false;
 			try
 			{
 				this.InitializeComponent();
-				fail = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!fail)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
@@ -120,10 +117,9 @@ namespace dalleno
 
 		private void DisposeComponents()
 		{
-			Container container = this.components;
-			if (container != null)
+			if (this.components != null)
 			{
-				((IDisposable)container).Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -845,8 +841,7 @@ namespace dalleno
 			this.modSelected = 0;
 		}
 
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			// The finally makes sure the base Form is disposed even if disposing the components
 			// throws.

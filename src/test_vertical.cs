@@ -3,13 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Media;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Unav_test;
-using Microsoft.VisualBasic;
 
 namespace dalleno
 {

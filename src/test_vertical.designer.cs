@@ -1,11 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Unav_test;
-using Microsoft.VisualBasic;
 
 namespace dalleno
 {
@@ -47,26 +43,24 @@ namespace dalleno
 
         public test_vertical()
         {
-            bool check = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
                 this.InitializeSelfTest();
-                check = true;
+                initialized = true;
             }
             finally
             {
-                if (!check)
+                if (!initialized)
                     base.Dispose(true);
             }
         }
 
         private void DisposeComponents()
         {
-            IContainer icontainer = this.components;
-            if (icontainer == null)
-                return;
-            icontainer.Dispose();
+            if (this.components != null)
+                this.components.Dispose();
         }
 
         protected override void Dispose(bool disposing)
@@ -120,8 +114,7 @@ namespace dalleno
             this.label1 = new Label();
             this.buzzerLbl = new Label();
             this.button17 = new Button();
-            PictureBox pictureBox = new PictureBox();
-            this.pictureBox1 = pictureBox;
+            this.pictureBox1 = new PictureBox();
             ((ISupportInitialize)this.pictureBox1).BeginInit();
             this.SuspendLayout();
 
