@@ -676,8 +676,7 @@ namespace dalleno
 			this.modifier9Text = this.modifierBtn9.Text;
 			this.modifier10Text = this.modifierBtn10.Text;
 			this.modifier11Text = this.modifierBtn11.Text;
-			Color backColor = this.modifierBtn1.BackColor;
-			this.currentMBColour = backColor;
+			this.currentMBColour = this.modifierBtn1.BackColor;
 			this.keySelected = 0;
 			this.modSelected = 0;
 		}
@@ -685,10 +684,10 @@ namespace dalleno
 		public void EmbedButtonInEzKeyPicture(Button myButton, PictureBox myPictureBox)
 		{
 			Point location = myButton.Location;
-			Point p = base.PointToScreen(location);
-			Point location2 = myPictureBox.PointToClient(p);
+			Point screenLocation = base.PointToScreen(location);
+			Point pictureBoxLocation = myPictureBox.PointToClient(screenLocation);
 			myButton.Parent = myPictureBox;
-			myButton.Location = location2;
+			myButton.Location = pictureBoxLocation;
 			Image image = new Bitmap(myButton.Width, myButton.Height);
 			Graphics graphics = Graphics.FromImage(image);
 			Rectangle bounds = myButton.Bounds;
@@ -706,8 +705,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 1) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key1Btn.BackColor = orange;
+				this.key1Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 0;
@@ -735,78 +733,67 @@ namespace dalleno
 			{
 				this.key1Btn.Text = "Volume-Down  " + codeText;
 				this.currentK1Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua = Color.Aqua;
-				this.key1Btn.BackColor = aqua;
+				this.key1Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 2) != 0)
 			{
 				this.key2Btn.Text = "Left  " + codeText;
 				this.currentK2Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua2 = Color.Aqua;
-				this.key2Btn.BackColor = aqua2;
+				this.key2Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 4) != 0)
 			{
 				this.key3Btn.Text = "Right  " + codeText;
 				this.currentK3Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua3 = Color.Aqua;
-				this.key3Btn.BackColor = aqua3;
+				this.key3Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 8) != 0)
 			{
 				this.key4Btn.Text = "Down  " + codeText;
 				this.currentK4Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua4 = Color.Aqua;
-				this.key4Btn.BackColor = aqua4;
+				this.key4Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 16) != 0)
 			{
 				this.key5Btn.Text = "Up  " + codeText;
 				this.currentK5Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua5 = Color.Aqua;
-				this.key5Btn.BackColor = aqua5;
+				this.key5Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 32) != 0)
 			{
 				this.key6Btn.Text = "Enter  " + codeText;
 				this.currentK6Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua6 = Color.Aqua;
-				this.key6Btn.BackColor = aqua6;
+				this.key6Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 64) != 0)
 			{
 				this.key7Btn.Text = "Speed-Up  " + codeText;
 				this.currentK7Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua7 = Color.Aqua;
-				this.key7Btn.BackColor = aqua7;
+				this.key7Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 128) != 0)
 			{
 				this.key8Btn.Text = "Speed-Down " + codeText;
 				this.currentK8Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua8 = Color.Aqua;
-				this.key8Btn.BackColor = aqua8;
+				this.key8Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 256) != 0)
 			{
 				this.key9Btn.Text = "Jack IN  " + codeText;
 				this.currentK9Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua9 = Color.Aqua;
-				this.key9Btn.BackColor = aqua9;
+				this.key9Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 512) != 0)
 			{
 				this.key10Btn.Text = "Jack OUT  " + codeText;
 				this.currentK10Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua10 = Color.Aqua;
-				this.key10Btn.BackColor = aqua10;
+				this.key10Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 1024) != 0)
 			{
 				this.key11Btn.Text = "Volume-Up    " + codeText;
 				this.currentK11Code = this.selectCodeCbox.SelectedIndex;
-				Color aqua11 = Color.Aqua;
-				this.key11Btn.BackColor = aqua11;
+				this.key11Btn.BackColor = Color.Aqua;
 			}
 			this.keySelected = 0;
 		}
@@ -848,8 +835,7 @@ namespace dalleno
 			this.key9Text = this.key9Btn.Text;
 			this.key10Text = this.key10Btn.Text;
 			this.key11Text = this.key11Btn.Text;
-			Color backColor = this.key1Btn.BackColor;
-			this.defaultButtonBackColor = backColor;
+			this.defaultButtonBackColor = this.key1Btn.BackColor;
 			this.modifierBtn1.Text = (string)this.selectModifierCbox.Items[this.currentM1Code];
 			this.modifierBtn2.Text = (string)this.selectModifierCbox.Items[this.currentM2Code];
 			this.modifierBtn3.Text = (string)this.selectModifierCbox.Items[this.currentM3Code];
@@ -872,8 +858,7 @@ namespace dalleno
 			this.modifier9Text = this.modifierBtn9.Text;
 			this.modifier10Text = this.modifierBtn10.Text;
 			this.modifier11Text = this.modifierBtn11.Text;
-			Color backColor2 = this.modifierBtn1.BackColor;
-			this.currentMBColour = backColor2;
+			this.currentMBColour = this.modifierBtn1.BackColor;
 			this.modSelected = 0;
 			this.keySelected = 0;
 		}
@@ -954,8 +939,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 2) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key2Btn.BackColor = orange;
+				this.key2Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 1;
@@ -971,8 +955,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 4) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key3Btn.BackColor = orange;
+				this.key3Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 2;
@@ -988,8 +971,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 8) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key4Btn.BackColor = orange;
+				this.key4Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 3;
@@ -1010,8 +992,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 1) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn1.BackColor = orange;
+				this.modifierBtn1.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 0;
@@ -1027,8 +1008,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 2) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn2.BackColor = orange;
+				this.modifierBtn2.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 1;
@@ -1044,8 +1024,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 4) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn3.BackColor = orange;
+				this.modifierBtn3.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 2;
@@ -1061,8 +1040,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 8) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn4.BackColor = orange;
+				this.modifierBtn4.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 3;
@@ -1151,8 +1129,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 32) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key6Btn.BackColor = orange;
+				this.key6Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 5;
@@ -1168,8 +1145,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 16) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key5Btn.BackColor = orange;
+				this.key5Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 4;
@@ -1185,8 +1161,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 256) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key9Btn.BackColor = orange;
+				this.key9Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 8;
@@ -1202,8 +1177,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 512) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key10Btn.BackColor = orange;
+				this.key10Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 9;
@@ -1219,8 +1193,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 128) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key8Btn.BackColor = orange;
+				this.key8Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 7;
@@ -1236,8 +1209,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 64) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key7Btn.BackColor = orange;
+				this.key7Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 6;
@@ -1253,8 +1225,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 1024) == 0)
 			{
-				Color orange = Color.Orange;
-				this.key11Btn.BackColor = orange;
+				this.key11Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 10;
@@ -1270,8 +1241,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 32) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn6.BackColor = orange;
+				this.modifierBtn6.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 5;
@@ -1287,8 +1257,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 16) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn5.BackColor = orange;
+				this.modifierBtn5.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 4;
@@ -1304,8 +1273,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 256) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn9.BackColor = orange;
+				this.modifierBtn9.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 8;
@@ -1321,8 +1289,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 512) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn10.BackColor = orange;
+				this.modifierBtn10.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 9;
@@ -1338,8 +1305,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 128) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn8.BackColor = orange;
+				this.modifierBtn8.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 7;
@@ -1355,8 +1321,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 64) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn7.BackColor = orange;
+				this.modifierBtn7.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 6;
@@ -1376,8 +1341,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 1024) == 0)
 			{
-				Color orange = Color.Orange;
-				this.modifierBtn11.BackColor = orange;
+				this.modifierBtn11.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 10;

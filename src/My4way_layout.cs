@@ -492,9 +492,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 1) == 0)
 			{
-				ButtonBase button = this.key1Btn;
-				Color backColor = Color.Orange;
-				button.BackColor = backColor;
+				this.key1Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 0;
@@ -512,7 +510,6 @@ namespace dalleno
 		/// </summary>
 		private void selectCodeCbox_SelectionChangeCommitted(object sender, EventArgs e)
 		{
-			object selectedItem = this.selectCodeCbox.SelectedItem;
 			this.selectCodeCbox.Visible = false;
 			string hexCode;
 			// The list holds one entry per code from 0x00 upward in order, so SelectedIndex is the
@@ -530,34 +527,26 @@ namespace dalleno
 			{
 				this.key1Btn.Text = "Detected  " + hexCode;
 				this.currentK1Code = this.selectCodeCbox.SelectedIndex;
-				ButtonBase button = this.key1Btn;
 				// Aqua marks a key whose code was changed since load or reset.
-				Color backColor = Color.Aqua;
-				button.BackColor = backColor;
+				this.key1Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 2) != 0)
 			{
 				this.key2Btn.Text = "Not Detected  " + hexCode;
 				this.currentK2Code = this.selectCodeCbox.SelectedIndex;
-				ButtonBase button = this.key2Btn;
-				Color backColor = Color.Aqua;
-				button.BackColor = backColor;
+				this.key2Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 4) != 0)
 			{
 				this.key3Btn.Text = "Day  " + hexCode;
 				this.currentK3Code = this.selectCodeCbox.SelectedIndex;
-				ButtonBase button = this.key3Btn;
-				Color backColor = Color.Aqua;
-				button.BackColor = backColor;
+				this.key3Btn.BackColor = Color.Aqua;
 			}
 			if ((this.keySelected & 8) != 0)
 			{
 				this.key4Btn.Text = "Night  " + hexCode;
 				this.currentK4Code = this.selectCodeCbox.SelectedIndex;
-				ButtonBase button = this.key4Btn;
-				Color backColor = Color.Aqua;
-				button.BackColor = backColor;
+				this.key4Btn.BackColor = Color.Aqua;
 			}
 			// One commit ends every pending selection, so the next key click starts a new one.
 			this.keySelected = 0;
@@ -679,9 +668,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 2) == 0)
 			{
-				ButtonBase button = this.key2Btn;
-				Color backColor = Color.Orange;
-				button.BackColor = backColor;
+				this.key2Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 1;
@@ -697,9 +684,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 4) == 0)
 			{
-				ButtonBase button = this.key3Btn;
-				Color backColor = Color.Orange;
-				button.BackColor = backColor;
+				this.key3Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 2;
@@ -715,9 +700,7 @@ namespace dalleno
 		{
 			if ((this.keySelected & 8) == 0)
 			{
-				ButtonBase button = this.key4Btn;
-				Color backColor = Color.Orange;
-				button.BackColor = backColor;
+				this.key4Btn.BackColor = Color.Orange;
 				this.selectCodeCbox.Visible = true;
 				this.selectModifierCbox.Visible = false;
 				this.selectedBtn = 3;
@@ -738,9 +721,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 1) == 0)
 			{
-				ButtonBase button = this.modifierBtn1;
-				Color backColor = Color.Orange;
-				button.BackColor = backColor;
+				this.modifierBtn1.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 0;
@@ -756,9 +737,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 2) == 0)
 			{
-				ButtonBase button = this.modifierBtn2;
-				Color backColor = Color.Orange;
-				button.BackColor = backColor;
+				this.modifierBtn2.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 1;
@@ -774,9 +753,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 4) == 0)
 			{
-				ButtonBase button = this.modifierBtn3;
-				Color backColor = Color.Orange;
-				button.BackColor = backColor;
+				this.modifierBtn3.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 2;
@@ -792,9 +769,7 @@ namespace dalleno
 		{
 			if ((this.modSelected & 8) == 0)
 			{
-				ButtonBase button = this.modifierBtn4;
-				Color backColor = Color.Orange;
-				button.BackColor = backColor;
+				this.modifierBtn4.BackColor = Color.Orange;
 				this.selectModifierCbox.Visible = true;
 				this.selectCodeCbox.Visible = false;
 				this.selectedMBtn = 3;
