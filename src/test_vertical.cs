@@ -317,9 +317,9 @@ namespace dalleno
         {
             Point point = this.PointToScreen(myButton.Location);
             Point location = myPictureBox.PointToClient(point);
-            myButton.Parent = (Control) myPictureBox;
+            myButton.Parent = myPictureBox;
             myButton.Location = location;
-            Image image1 = (Image) new Bitmap(myButton.Width, myButton.Height);
+            Image image1 = new Bitmap(myButton.Width, myButton.Height);
             Graphics graphics = Graphics.FromImage(image1);
             // Bounds is read after reparenting, so it is in picture-box pixels. The crop lines up
             // with the image only while the image is drawn unscaled at the box origin.
@@ -330,14 +330,12 @@ namespace dalleno
             // colour 0 paints the button with the part of the picture behind it. Any other value
             // paints it from blue.bmp in the current working directory, which marks the key as
             // received.
-            int num = colour;
-            if (num == 0)
+            if (colour == 0)
                 myButton.BackgroundImage = image1;
             else
             {
                 image1.Dispose();
-                Image image2 = (Image) null;
-                myButton.BackgroundImage = image2;
+                myButton.BackgroundImage = null;
                 myButton.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(Path.Combine(Environment.CurrentDirectory, "blue.bmp"))));
             }
         }
@@ -379,9 +377,8 @@ namespace dalleno
         {
             this.endBtn.Enabled = false;
             // Message 16 is WM_CLOSE, sent to the audio window only if a handle was stored.
-            IntPtr audioWindow = this.hAudio;
-            if (audioWindow != IntPtr.Zero)
-                Module1.SendMessageA(audioWindow, 16U, 0U, 0);
+            if (this.hAudio != IntPtr.Zero)
+                Module1.SendMessageA(this.hAudio, 16U, 0U, 0);
             // Setting closeForm to 1 is the only stop signal the worker polls. The form itself is
             // closed later, from RunWorkerCompleted.
             this.closeForm = 1;
@@ -467,11 +464,11 @@ namespace dalleno
             {
                 // Re-enters itself on the UI thread. The Sleep below therefore pauses the UI
                 // thread, not the worker.
-                testVertical.Invoke((Delegate) new test_vertical.ObjectTextCallback(AddTextToObject), new object[3]
+                testVertical.Invoke(new test_vertical.ObjectTextCallback(AddTextToObject), new object[3]
                 {
-                    (object) testVertical,
-                    (object) txtBox,
-                    (object) str
+                    testVertical,
+                    txtBox,
+                    str
                 });
             }
             else
@@ -486,12 +483,12 @@ namespace dalleno
             test_vertical testVertical = (test_vertical) obj;
             if (chkBox.InvokeRequired)
             {
-                testVertical.Invoke((Delegate) new test_vertical.AmendCheckBoxCallback(AmendCheckBox), new object[4]
+                testVertical.Invoke(new test_vertical.AmendCheckBoxCallback(AmendCheckBox), new object[4]
                 {
-                    (object) testVertical,
-                    (object) chkBox,
-                    (object) @checked,
-                    (object) str
+                    testVertical,
+                    chkBox,
+                    @checked,
+                    str
                 });
             }
             else
@@ -529,20 +526,20 @@ namespace dalleno
                 this.ledLbl.BackColor = Color.LightGreen;
                 this.ledColourLbl.BackColor = Color.LightGreen;
             }));
-            sbyte num1;
+            sbyte result;
             // Four cycles of 0.5 s all-off then 0.5 s at level 8 on both channels, about 4 s in
             // total. Only the second channel's result is checked.
-            for (int index1 = 0; index1 < 4; ++index1)
+            for (int cycle = 0; cycle < 4; ++cycle)
             {
                 this.ledBrightness(0, 0, 0, 0);
                 this.ledBrightness(1, 0, 0, 0);
                 Module1.Sleep(500U);
                 this.ledBrightness(0, 8, 8, 8);
-                num1 = this.ledBrightness(1, 8, 8, 8);
+                result = this.ledBrightness(1, 8, 8, 8);
                 Module1.Sleep(500U);
                 // A device error or a Close press ends the test, and later checkboxes stay
                 // unticked.
-                if (num1 != (sbyte) 0 || this.closeForm == 1)
+                if (result != 0 || this.closeForm == 1)
                 {
                     e.Cancel = true;
                     return;
@@ -551,7 +548,7 @@ namespace dalleno
 
             this.ledBrightness(0, 0, 0, 0);
             this.ledBrightness(1, 0, 0, 0);
-            test_vertical.AmendCheckBox((object) this, this.ledCheckBox, true, " ");
+            test_vertical.AmendCheckBox(this, this.ledCheckBox, true, " ");
             this.Invoke((MethodInvoker) (() =>
             {
                 this.ledBrightnessLbl.BackColor = Color.LightGreen;
@@ -559,14 +556,13 @@ namespace dalleno
             }));
             // Steps brightness levels 0 to 9 at 0.5 s each, about 5 s, showing the current level
             // in ledLevelLbl.
-            for (int index2 = 0; index2 < 10; ++index2)
+            for (int level = 0; level < 10; ++level)
             {
-                int num2 = index2;
-                test_vertical.AddTextToObject((object) this, this.ledLevelLbl, num2.ToString());
-                this.ledBrightness(0, index2, index2, index2);
-                num1 = this.ledBrightness(1, index2, index2, index2);
+                test_vertical.AddTextToObject(this, this.ledLevelLbl, level.ToString());
+                this.ledBrightness(0, level, level, level);
+                result = this.ledBrightness(1, level, level, level);
                 Module1.Sleep(500U);
-                if (num1 != (sbyte) 0 || this.closeForm == 1)
+                if (result != 0 || this.closeForm == 1)
                 {
                     e.Cancel = true;
                     return;
@@ -575,7 +571,7 @@ namespace dalleno
 
             this.ledBrightness(0, 0, 0, 0);
             this.ledBrightness(1, 0, 0, 0);
-            test_vertical.AmendCheckBox((object) this, this.brightnessCheckBox, true, " ");
+            test_vertical.AmendCheckBox(this, this.brightnessCheckBox, true, " ");
             // Restores the saved brightness before the key test. Channel 0 takes the JO values and
             // channel 1 the JI values, matching RunWorkerCompleted.
             this.ledBrightness(0, this.led1BrightnessJO_index, this.led2BrightnessJO_index, this.led3BrightnessJO_index);
@@ -583,12 +579,12 @@ namespace dalleno
             Unav_test.CustomMessageBox.ShowBox("Press each key  on AudioNav... ", 1);
             // Selects keyboard table 0 for the key test whatever the keypad type.
             // RunWorkerCompleted sets the table back to keypadType_index.
-            num1 = this.setKeyboardTable(0);
+            result = this.setKeyboardTable(0);
             Thread.Sleep(100);
             // If the table cannot be set, the worker ends at once. Otherwise it polls every 100 ms
             // until Close is pressed, while key presses are handled on the UI thread through
             // ProcessCmdKey.
-            if ((int) num1 == 0)
+            if (result == 0)
             {
                 while (this.closeForm != 1)
                     Thread.Sleep(100);
