@@ -145,7 +145,7 @@ namespace dalleno
 		/// File &gt; Import Cfg File: the chosen file replaces the configuration file in the working
 		/// directory.
 		/// </summary>
-		private void aboutStormUSBEncoderConfiguratorToolStripMenuItem_Click(object sender, EventArgs e)
+		private void importCfgFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (this.openFileDialogBrowse.ShowDialog() == DialogResult.OK)
 			{
@@ -156,7 +156,7 @@ namespace dalleno
 		/// <summary>
 		/// File &gt; Export Cfg File: copies the configuration file into the chosen folder.
 		/// </summary>
-		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+		private void exportCfgFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
 			{

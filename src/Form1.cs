@@ -88,13 +88,13 @@ namespace dalleno
 
 		private MenuStrip menuStrip1;
 
+		private ToolStripMenuItem fileToolStripMenuItem;
+
+		private ToolStripMenuItem importCfgFileToolStripMenuItem;
+
 		private ToolStripMenuItem helpToolStripMenuItem;
 
 		private ToolStripMenuItem aboutStormUSBEncoderConfiguratorToolStripMenuItem;
-
-		private ToolStripMenuItem helpToolStripMenuItem1;
-
-		private ToolStripMenuItem aboutStormUSBEncoderConfiguratorToolStripMenuItem1;
 
 		private StatusStrip statusStrip1;
 
@@ -108,11 +108,11 @@ namespace dalleno
 
 		private Button button3;
 
-		private ToolStripMenuItem exitToolStripMenuItem;
+		private ToolStripMenuItem exportCfgFileToolStripMenuItem;
 
 		private OpenFileDialog openFileDialogBrowse;
 
-		private ToolStripMenuItem exitToolStripMenuItem1;
+		private ToolStripMenuItem exitToolStripMenuItem;
 
 		private FolderBrowserDialog folderBrowserDialog1;
 
@@ -186,12 +186,12 @@ namespace dalleno
 			this.button2 = new Button();
 			this.btnLoadFirmware = new Button();
 			this.menuStrip1 = new MenuStrip();
+			this.fileToolStripMenuItem = new ToolStripMenuItem();
+			this.importCfgFileToolStripMenuItem = new ToolStripMenuItem();
+			this.exportCfgFileToolStripMenuItem = new ToolStripMenuItem();
+			this.exitToolStripMenuItem = new ToolStripMenuItem();
 			this.helpToolStripMenuItem = new ToolStripMenuItem();
 			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem = new ToolStripMenuItem();
-			this.exitToolStripMenuItem = new ToolStripMenuItem();
-			this.exitToolStripMenuItem1 = new ToolStripMenuItem();
-			this.helpToolStripMenuItem1 = new ToolStripMenuItem();
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1 = new ToolStripMenuItem();
 			this.statusStrip1 = new StatusStrip();
 			this.richTextBox1 = new RichTextBox();
 			this.button3 = new Button();
@@ -334,37 +334,37 @@ namespace dalleno
 			this.btnLoadFirmware.Text = "Update Firmware";
 			this.btnLoadFirmware.UseVisualStyleBackColor = true;
 			this.btnLoadFirmware.MouseClick += new MouseEventHandler(this.btnLoadFirmware_MouseClick);
-			this.menuStrip1.Items.AddRange(new ToolStripItem[2] { this.helpToolStripMenuItem, this.helpToolStripMenuItem1 });
+			this.menuStrip1.Items.AddRange(new ToolStripItem[2] { this.fileToolStripMenuItem, this.helpToolStripMenuItem });
 			this.menuStrip1.Location = new Point(0, 0);
 			this.menuStrip1.Name = "menuStrip1";
 			this.menuStrip1.Padding = new Padding(4, 2, 0, 2);
 			this.menuStrip1.Size = new Size(891, 24);
 			this.menuStrip1.TabIndex = 27;
 			this.menuStrip1.Text = "menuStrip1";
-			this.helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[3] { this.aboutStormUSBEncoderConfiguratorToolStripMenuItem, this.exitToolStripMenuItem, this.exitToolStripMenuItem1 });
-			this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
-			this.helpToolStripMenuItem.Size = new Size(37, 20);
-			this.helpToolStripMenuItem.Text = "File";
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Name = "aboutStormUSBEncoderConfiguratorToolStripMenuItem";
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Size = new Size(153, 22);
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Text = "Import Cfg File";
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Click += new EventHandler(this.aboutStormUSBEncoderConfiguratorToolStripMenuItem_Click);
+			this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[3] { this.importCfgFileToolStripMenuItem, this.exportCfgFileToolStripMenuItem, this.exitToolStripMenuItem });
+			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+			this.fileToolStripMenuItem.Size = new Size(37, 20);
+			this.fileToolStripMenuItem.Text = "File";
+			this.importCfgFileToolStripMenuItem.Name = "importCfgFileToolStripMenuItem";
+			this.importCfgFileToolStripMenuItem.Size = new Size(153, 22);
+			this.importCfgFileToolStripMenuItem.Text = "Import Cfg File";
+			this.importCfgFileToolStripMenuItem.Click += new EventHandler(this.importCfgFileToolStripMenuItem_Click);
+			this.exportCfgFileToolStripMenuItem.Name = "exportCfgFileToolStripMenuItem";
+			this.exportCfgFileToolStripMenuItem.Size = new Size(153, 22);
+			this.exportCfgFileToolStripMenuItem.Text = "Export Cfg File";
+			this.exportCfgFileToolStripMenuItem.Click += new EventHandler(this.exportCfgFileToolStripMenuItem_Click);
 			this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
 			this.exitToolStripMenuItem.Size = new Size(153, 22);
-			this.exitToolStripMenuItem.Text = "Export Cfg File";
+			this.exitToolStripMenuItem.Text = "Exit";
 			this.exitToolStripMenuItem.Click += new EventHandler(this.exitToolStripMenuItem_Click);
-			this.exitToolStripMenuItem1.Name = "exitToolStripMenuItem1";
-			this.exitToolStripMenuItem1.Size = new Size(153, 22);
-			this.exitToolStripMenuItem1.Text = "Exit";
-			this.exitToolStripMenuItem1.Click += new EventHandler(this.exitToolStripMenuItem1_Click);
-			this.helpToolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[1] { this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1 });
-			this.helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
-			this.helpToolStripMenuItem1.Size = new Size(44, 20);
-			this.helpToolStripMenuItem1.Text = "Help";
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1.Name = "aboutStormUSBEncoderConfiguratorToolStripMenuItem1";
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1.Size = new Size(375, 22);
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1.Text = "About Microphone Activator Switch Configuration Utility";
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1.Click += new EventHandler(this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1_Click);
+			this.helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[1] { this.aboutStormUSBEncoderConfiguratorToolStripMenuItem });
+			this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+			this.helpToolStripMenuItem.Size = new Size(44, 20);
+			this.helpToolStripMenuItem.Text = "Help";
+			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Name = "aboutStormUSBEncoderConfiguratorToolStripMenuItem";
+			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Size = new Size(375, 22);
+			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Text = "About Microphone Activator Switch Configuration Utility";
+			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Click += new EventHandler(this.aboutStormUSBEncoderConfiguratorToolStripMenuItem_Click);
 			this.statusStrip1.Location = new Point(0, 511);
 			this.statusStrip1.Name = "statusStrip1";
 			this.statusStrip1.Padding = new Padding(1, 0, 10, 0);
@@ -591,71 +591,71 @@ namespace dalleno
 				// keyCodeArray holds (modifier, key code) byte pairs: 0/1 Detected, 2/3 Not
 				// Detected, 4/5 Day, 6/7 Night. Modifiers of 224 or more are shifted to start at
 				// 1, so 224 becomes 1 and 230 becomes 7.
-				int b = Form1.keyCodeArray[6];
-				if (b >= 224)
+				int nightModifier = Form1.keyCodeArray[6];
+				if (nightModifier >= 224)
 				{
-					b -= 223;
+					nightModifier -= 223;
 				}
-				my4wayLayout.currentM4Code = b;
-				int b2 = Form1.keyCodeArray[7];
-				my4wayLayout.currentK4Code = b2;
+				my4wayLayout.currentM4Code = nightModifier;
+				int nightKey = Form1.keyCodeArray[7];
+				my4wayLayout.currentK4Code = nightKey;
 				// The key code is padded to two hex digits, so 10 shows as "0x0A" and 26 as
 				// "0x1A".
-				if (b2 < 16)
+				if (nightKey < 16)
 				{
-					my4wayLayout.key4Btn.Text = "Night " + "0x0" + Convert.ToString(b2, 16).ToUpper();
+					my4wayLayout.key4Btn.Text = "Night " + "0x0" + Convert.ToString(nightKey, 16).ToUpper();
 				}
 				else
 				{
-					my4wayLayout.key4Btn.Text = "Night " + "0x" + Convert.ToString(b2, 16).ToUpper();
+					my4wayLayout.key4Btn.Text = "Night " + "0x" + Convert.ToString(nightKey, 16).ToUpper();
 				}
-				int b3 = Form1.keyCodeArray[2];
-				if (b3 >= 224)
+				int notDetectedModifier = Form1.keyCodeArray[2];
+				if (notDetectedModifier >= 224)
 				{
-					b3 -= 223;
+					notDetectedModifier -= 223;
 				}
-				my4wayLayout.currentM2Code = b3;
-				int b4 = Form1.keyCodeArray[3];
-				my4wayLayout.currentK2Code = b4;
-				if (b4 < 16)
+				my4wayLayout.currentM2Code = notDetectedModifier;
+				int notDetectedKey = Form1.keyCodeArray[3];
+				my4wayLayout.currentK2Code = notDetectedKey;
+				if (notDetectedKey < 16)
 				{
-					my4wayLayout.key2Btn.Text = "Not Detected " + "0x0" + Convert.ToString(b4, 16).ToUpper();
-				}
-				else
-				{
-					my4wayLayout.key2Btn.Text = "Not Detected " + "0x" + Convert.ToString(b4, 16).ToUpper();
-				}
-				int b5 = Form1.keyCodeArray[4];
-				if (b5 >= 224)
-				{
-					b5 -= 223;
-				}
-				my4wayLayout.currentM3Code = b5;
-				int b6 = Form1.keyCodeArray[5];
-				my4wayLayout.currentK3Code = b6;
-				if (b6 < 16)
-				{
-					my4wayLayout.key3Btn.Text = "Day   " + "0x0" + Convert.ToString(b6, 16).ToUpper();
+					my4wayLayout.key2Btn.Text = "Not Detected " + "0x0" + Convert.ToString(notDetectedKey, 16).ToUpper();
 				}
 				else
 				{
-					my4wayLayout.key3Btn.Text = "Day   " + "0x" + Convert.ToString(b6, 16).ToUpper();
+					my4wayLayout.key2Btn.Text = "Not Detected " + "0x" + Convert.ToString(notDetectedKey, 16).ToUpper();
 				}
-				int b7 = Form1.keyCodeArray[0];
-				if (b7 >= 224)
+				int dayModifier = Form1.keyCodeArray[4];
+				if (dayModifier >= 224)
 				{
-					b7 -= 223;
+					dayModifier -= 223;
 				}
-				my4wayLayout.currentM1Code = b7;
-				int b8 = Form1.keyCodeArray[1];
-				my4wayLayout.currentK1Code = b8;
-				if (b8 < 16)
+				my4wayLayout.currentM3Code = dayModifier;
+				int dayKey = Form1.keyCodeArray[5];
+				my4wayLayout.currentK3Code = dayKey;
+				if (dayKey < 16)
 				{
-					my4wayLayout.key1Btn.Text = "Detected  " + "0x0" + Convert.ToString(b8, 16).ToUpper();
+					my4wayLayout.key3Btn.Text = "Day   " + "0x0" + Convert.ToString(dayKey, 16).ToUpper();
 				}
 				else
 				{
-					my4wayLayout.key1Btn.Text = "Detected  " + "0x" + Convert.ToString(b8, 16).ToUpper();
+					my4wayLayout.key3Btn.Text = "Day   " + "0x" + Convert.ToString(dayKey, 16).ToUpper();
+				}
+				int detectedModifier = Form1.keyCodeArray[0];
+				if (detectedModifier >= 224)
+				{
+					detectedModifier -= 223;
+				}
+				my4wayLayout.currentM1Code = detectedModifier;
+				int detectedKey = Form1.keyCodeArray[1];
+				my4wayLayout.currentK1Code = detectedKey;
+				if (detectedKey < 16)
+				{
+					my4wayLayout.key1Btn.Text = "Detected  " + "0x0" + Convert.ToString(detectedKey, 16).ToUpper();
+				}
+				else
+				{
+					my4wayLayout.key1Btn.Text = "Detected  " + "0x" + Convert.ToString(detectedKey, 16).ToUpper();
 				}
 				my4wayLayout.Show(this);
 			}
@@ -737,7 +737,7 @@ namespace dalleno
 			return text;
 		}
 
-		private void aboutStormUSBEncoderConfiguratorToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void aboutStormUSBEncoderConfiguratorToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			about aboutForm = new about();
 			Point desktopLocation = this.DesktopLocation;
@@ -803,7 +803,7 @@ namespace dalleno
 			e.Handled = true;
 		}
 
-		private unsafe void exitToolStripMenuItem1_Click(object sender, EventArgs e)
+		private unsafe void exitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (Module1.hid_handle != null)
 			{
