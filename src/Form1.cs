@@ -765,8 +765,8 @@ namespace dalleno
 					this.selfTestFrm = new self_test();
 					this.selfTestFrm.selfTestFrm1 = this.selfTestFrm;
 					this.selfTestFrm.pictureBox1.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "OpenMicSensorSwitch.jpg"));
-					Point desktopLocation2 = this.DesktopLocation;
-					this.selfTestFrm.SetDesktopLocation(desktopLocation2.X, desktopLocation2.Y);
+					Point desktopLocation = this.DesktopLocation;
+					this.selfTestFrm.SetDesktopLocation(desktopLocation.X, desktopLocation.Y);
 					this.selfTestFrm.Show();
 				}
 			}

@@ -319,22 +319,22 @@ namespace dalleno
             Point location = myPictureBox.PointToClient(point);
             myButton.Parent = myPictureBox;
             myButton.Location = location;
-            Image image1 = new Bitmap(myButton.Width, myButton.Height);
-            Graphics graphics = Graphics.FromImage(image1);
+            Image image = new Bitmap(myButton.Width, myButton.Height);
+            Graphics graphics = Graphics.FromImage(image);
             // Bounds is read after reparenting, so it is in picture-box pixels. The crop lines up
             // with the image only while the image is drawn unscaled at the box origin.
             Rectangle srcRect = myButton.Bounds;
-            Rectangle destRect = new Rectangle(0, 0, image1.Width, image1.Height);
+            Rectangle destRect = new Rectangle(0, 0, image.Width, image.Height);
             graphics.DrawImage(myPictureBox.Image, destRect, srcRect, GraphicsUnit.Pixel);
             graphics.Dispose();
             // colour 0 paints the button with the part of the picture behind it. Any other value
             // paints it from blue.bmp in the current working directory, which marks the key as
             // received.
             if (colour == 0)
-                myButton.BackgroundImage = image1;
+                myButton.BackgroundImage = image;
             else
             {
-                image1.Dispose();
+                image.Dispose();
                 myButton.BackgroundImage = null;
                 myButton.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(Path.Combine(Environment.CurrentDirectory, "blue.bmp"))));
             }
